@@ -40,7 +40,6 @@ namespace UnityEngine
 		static List<(IEnumerator routine, float wake)> routines = new();
 		public GameObject gameObject { get; internal set; }
 		public Transform transform => gameObject.transform;
-		public T GetComponent<T>() => gameObject.GetComponent<T>();
 
 		// Runs the routine to its first yield at once.
 		public void StartCoroutine(IEnumerator routine) => Resume(routine);
