@@ -13,12 +13,12 @@ public class Enemy_shoot : MonoBehaviour
     {
 		Target = GameObject.Find("Player");
 
-		coroutine = WaitAndPrint(2.0f);
+		coroutine = ShootPlayer(2.0f);
 		StartCoroutine(coroutine);
 	}
 
 	// every 2 seconds take one point of the player's health
-	private IEnumerator WaitAndPrint(float waitTime)
+	private IEnumerator ShootPlayer(float waitTime)
 	{
 		// Runs regardless of awake; the first point is taken two seconds after Start.
 		while (true)
