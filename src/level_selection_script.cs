@@ -73,8 +73,7 @@ public class level_selection_script : MonoBehaviour {
 		
 	public void play()
 	{
-		InitScriptName.InitScript myscript = new InitScriptName.InitScript();
-		myscript.SpendLife(1);
+		new InitScriptName.InitScript().SpendLife(1);
 		// Level scenes start at build index 3, so selection 0 loads scene 3.
 		SceneManager.LoadScene((PlayerPrefs.GetInt("Click",0) + 3));
 	}
